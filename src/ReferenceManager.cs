@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ReferenceManager : ALRORIOSingleton<ReferenceManager> {
+
+    public GameObject player;
+}
