@@ -56,15 +56,17 @@ public class GameTests {
     }
 
     [Theory]
-    [InlineData(true, 1)]
-    [InlineData(false, 0)]
-    public void LastPickupOpensTheNextLevelWhenItMayEndTheLevel(bool canTriggerLevelEnd, int unlocked)
+    [InlineData(true, 0, 1)]
+    [InlineData(false, 0, 0)]
+    [InlineData(true, 1, 1)]
+    public void LastPickupOfTheNextLevelOpensTheOneAfterWhenItMayEndTheLevel(bool canTriggerLevelEnd, int unlockedBefore, int unlocked)
     {
         Example.BuildScene();
         GameManager.I.CanTriggerLevelEnd = canTriggerLevelEnd;
+        P_Levels.I.UnlockedLevelCount = unlockedBefore;
         GameManager.I.StartGame();
         Example.TriggerPickup();
-        Assert.Equal(0, P_Levels.I.GetUnlockedLevelCount());
+        Assert.Equal(unlockedBefore, P_Levels.I.GetUnlockedLevelCount());
         Example.TriggerPickup();
         Assert.Equal(unlocked, P_Levels.I.GetUnlockedLevelCount());
     }
